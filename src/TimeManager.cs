@@ -6,8 +6,8 @@ public class TimeManager : MonoBehaviour
     private int dateTimeData;//通过DateTime获取时间数据，每日隔页显示
     private int isShowADButton;//是否显示福利按钮的状态值
 
-    private string dateTimeDataPlayerPreabsKey = "DATETIMEDATA";
-    private string isShowADButtonPlayerPrefabsKey = "ISSHOWADBUTTON";
+    private string dateTimeDataPlayerPrefsKey = "DATETIMEDATA";
+    private string isShowADButtonPlayerPrefsKey = "ISSHOWADBUTTON";
 
     private void Awake()
     {
@@ -45,15 +45,15 @@ public class TimeManager : MonoBehaviour
     //保存TimeData
     void SaveDateTimeData()
     {
-        PlayerPrefs.SetInt(dateTimeDataPlayerPreabsKey, dateTimeData);
+        PlayerPrefs.SetInt(dateTimeDataPlayerPrefsKey, dateTimeData);
     }
 
     //读取TimeData
     void LoadDateTimeData()
     {
-        if (PlayerPrefs.HasKey(dateTimeDataPlayerPreabsKey))
+        if (PlayerPrefs.HasKey(dateTimeDataPlayerPrefsKey))
         {
-            dateTimeData = PlayerPrefs.GetInt(dateTimeDataPlayerPreabsKey);
+            dateTimeData = PlayerPrefs.GetInt(dateTimeDataPlayerPrefsKey);
         }
         else
         {
@@ -65,9 +65,9 @@ public class TimeManager : MonoBehaviour
     //读取是否要显示福利按钮的状态值
     private void LoadADButtonIsShow()
     {
-        if (PlayerPrefs.HasKey(isShowADButtonPlayerPrefabsKey))
+        if (PlayerPrefs.HasKey(isShowADButtonPlayerPrefsKey))
         {
-            isShowADButton = PlayerPrefs.GetInt(isShowADButtonPlayerPrefabsKey);
+            isShowADButton = PlayerPrefs.GetInt(isShowADButtonPlayerPrefsKey);
         }
         else
         {
@@ -79,7 +79,7 @@ public class TimeManager : MonoBehaviour
     //保存是否要显示福利按钮的状态值
     private void SaveADButtonIsShow()
     {
-        PlayerPrefs.SetInt(isShowADButtonPlayerPrefabsKey, isShowADButton);
+        PlayerPrefs.SetInt(isShowADButtonPlayerPrefsKey, isShowADButton);
     }
 
 
