@@ -20,10 +20,10 @@ public class HideSlaphForAndroid : MonoBehaviour
     // Use this for initialization
     void Start()
     {
-        StartCoroutine(LoadSence());
+        StartCoroutine(LoadScene());
     }
 
-    IEnumerator LoadSence()
+    IEnumerator LoadScene()
     {
         // 开启异步加载
         if (!string.IsNullOrEmpty(loadScene))
